@@ -1,0 +1,20 @@
+using UnityEngine;
+
+/// <summary>
+/// Holds the swappers registered through AddSwapperToManagedSwappers.
+/// </summary>
+public class TransparencyManager : MonoBehaviour {
+
+	private System.Collections.Generic.List<TransparencyMaterialSwap> _materialSwappers = new System.Collections.Generic.List<TransparencyMaterialSwap>();
+	private bool _isTransparent = true;
+
+	public void AddSwapperToManagedSwappers(TransparencyMaterialSwap newSwapper)
+	{
+		_materialSwappers.Add (newSwapper);
+	}
+
+	private void ToggleTransparency()
+	{
+        
+	}
+}
