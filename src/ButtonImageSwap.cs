@@ -1,0 +1,25 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+[RequireComponent(typeof(Button))]
+public class ButtonImageSwap : MonoBehaviour
+{
+    public Sprite onSprite;
+    public Sprite offSprite;
+
+    /// <summary>
+    /// The button's image shows onSprite when turned on and offSprite otherwise.
+    /// </summary>
+    public void SwapImage(bool turnOn)
+    {
+        Image shbImage = transform.GetComponent<Button>().image;
+        if (turnOn)
+        {
+            shbImage.sprite = onSprite;
+        }
+        else
+        {
+            shbImage.sprite = offSprite;
+        }
+    }
+}
