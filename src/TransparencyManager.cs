@@ -15,6 +15,10 @@ public class TransparencyManager : MonoBehaviour {
 
 	private void ToggleTransparency()
 	{
-        
+		_isTransparent = !_isTransparent;
+		foreach (TransparencyMaterialSwap swapper in _materialSwappers)
+		{
+			swapper.ToggleTransparency(_isTransparent);
+		}
 	}
 }
