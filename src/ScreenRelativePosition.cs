@@ -153,7 +153,7 @@ public class ScreenRelativePosition : MonoBehaviour
 				position.x = -_camera.aspect * _camera.orthographicSize + offset.x + _transform.localScale.x / 2f;
 				break;
 			case AnchorPoints.TOP:
-				position.y = _camera.orthographicSize + offset.y - _transform.localScale.y / 2f;
+				position.y = _camera.orthographicSize - offset.y - _transform.localScale.y / 2f;
 				break;
 			case AnchorPoints.BOTTOM:
 				position.y = -_camera.orthographicSize + offset.y + _transform.localScale.y / 2f;
