@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 using static ScreenRelativePosition;
@@ -30,5 +31,25 @@ public class LayoutTests : SceneTest {
 	public void TopAnchorOffsetMovesDownFromTheTopEdge() {
 		Transform placed = Place(new Vector2(0, 100), new Vector2(300, 200), false, AnchorPoints.TOP);
 		Assert.Equal(3, placed.localPosition.y, 3);
+	}
+
+	[Fact]
+	public void PointsScaleByDpiAndAnchorToTheLeftAndBottomThroughTheMainCamera() {
+		Screen.dpi = 326;
+		Transform placed = null;
+		Assert.StartsWith("Warning: MISSING CAMERA", Output(() => placed = Place(new Vector2(50, 50), new Vector2(100, 100), false,
+			AnchorPoints.LEFT, AnchorPoints.BOTTOM)).Single());
+		Assert.Equal(2, placed.localScale.x, 3);
+		Assert.Equal(2, placed.localScale.y, 3);
+		Assert.Equal(-5.5, placed.localPosition.x, 3);
+		Assert.Equal(-3, placed.localPosition.y, 3);
+	}
+
+	[Fact]
+	public void PercentSizeIsAShareOfTheScreenAndRightAnchorsFromTheRightEdge() {
+		Transform placed = Place(new Vector2(150, 0), new Vector2(0.2f, 0.1f), true, AnchorPoints.RIGHT);
+		Assert.Equal(3, placed.localScale.x, 3);
+		Assert.Equal(1, placed.localScale.y, 3);
+		Assert.Equal(4.5, placed.localPosition.x, 3);
 	}
 }

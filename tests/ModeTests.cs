@@ -13,14 +13,11 @@ public class ModeTests : SceneTest {
 		changer.modeSubdivisions = Objects("subdivision");
 		changer.movieButtons = Objects("movie");
 		changer.presetViewPanels = Objects("preset");
-		changer.modeImageSwaps = Objects("button").Select(button => {
-			button.AddComponent<Image>();
-			button.AddComponent<Button>();
-			ButtonImageSwap swap = button.AddComponent<ButtonImageSwap>();
+		changer.modeImageSwaps = Enumerable.Range(0, 5).Select(i => MakeButton<ButtonImageSwap>("button" + i)).ToArray();
+		foreach (ButtonImageSwap swap in changer.modeImageSwaps) {
 			swap.onSprite = on;
 			swap.offSprite = off;
-			return swap;
-		}).ToArray();
+		}
 		Host.Frame(0);
 	}
 
@@ -36,5 +33,31 @@ public class ModeTests : SceneTest {
 		Assert.Equal(1, Shown());
 		changer.ShowNextHashed();
 		Assert.Equal(4, Shown());
+	}
+
+	[Fact]
+	public void StepsWrapBothWaysAndHashedStepsGoBackThroughTheHash() {
+		changer.ShowPrev();
+		Assert.Equal(4, Shown());
+		changer.ShowNext();
+		Assert.Equal(0, Shown());
+		changer.ShowPrevHashed();
+		Assert.Equal(3, Shown());
+		changer.ShowPrevHashed();
+		Assert.Equal(2, Shown());
+	}
+
+	[Fact]
+	public void EachModeButtonPicksItsMode() {
+		changer.ToggleQuartersAltMode();
+		Assert.Equal(4, Shown());
+		changer.ToggleEighthsMode();
+		Assert.Equal(3, Shown());
+		changer.ToggleQuartersMode();
+		Assert.Equal(2, Shown());
+		changer.ToggleDoublesMode();
+		Assert.Equal(1, Shown());
+		changer.ToggleSingleMode();
+		Assert.Equal(0, Shown());
 	}
 }

@@ -11,10 +11,7 @@ public class TransparencyTests : SceneTest {
 
 	public TransparencyTests() {
 		manager = new GameObject("transparency").AddComponent<TransparencyManager>();
-		GameObject button = new GameObject("transparency button");
-		button.AddComponent<Image>();
-		button.AddComponent<Button>();
-		managerNew = button.AddComponent<TransparencyManagerNew>();
+		managerNew = MakeButton<TransparencyManagerNew>("transparency button");
 		managerNew.onSprite = on;
 		managerNew.offSprite = off;
 		GameObject partObject = new GameObject("part");
