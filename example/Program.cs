@@ -127,7 +127,7 @@ public static class Program {
 		homeButton._sizeIsPercent = new ScreenRelativePosition.VectorBool { x = true, y = true };
 		homeButton._anchors = new[] { ScreenRelativePosition.AnchorPoints.LEFT, ScreenRelativePosition.AnchorPoints.TOP };
 
-		foreach (GameObject root in roots.ToList()) {
+		foreach (GameObject root in roots) {
 			root.SetActive(true);
 		}
 		Host.Frame(0);
