@@ -52,7 +52,7 @@ public static class Program {
 		TransparencyManagerNew transparency = MakeButton<TransparencyManagerNew>("transparency button");
 		transparency.onSprite = Blank<Sprite>("transparent on");
 		transparency.offSprite = Blank<Sprite>("transparent off");
-		ObjectToggleManager toggleManager = Make<ObjectToggleManager>("toggle manager");
+		Make<ObjectToggleManager>("toggle manager");
 		Make<ObjectDeselectManager>("deselect manager").gameObject.AddComponent<LabelManager>();
 		tempInterface labels = Make<tempInterface>("interface");
 
