@@ -11,7 +11,7 @@ public class SetShowHomeBehaviorNew : MonoBehaviour {
         // A missing key defaults to 1, and writing it back stores that default.
         int showHomeInt = PlayerPrefs.GetInt("ShouldShowHomeScreen", 1);
         // Any stored value other than 1 counts as hidden.
-        bool shouldShowHome = (showHomeInt == 1) ? true : false;
+        bool shouldShowHome = showHomeInt == 1;
         PlayerPrefs.SetInt("ShouldShowHomeScreen", showHomeInt);
         SetImage(shouldShowHome);
 	}
@@ -19,7 +19,7 @@ public class SetShowHomeBehaviorNew : MonoBehaviour {
     public void SwapShowHome()
     {
         int showHomeInt = PlayerPrefs.GetInt("ShouldShowHomeScreen", 1);
-        bool shouldShowHome = (showHomeInt == 1) ? true : false;
+        bool shouldShowHome = showHomeInt == 1;
         // 0 becomes 1; any other value becomes 0.
         if (showHomeInt == 0)
         {
