@@ -12,14 +12,14 @@ public class ButtonImageSwap : MonoBehaviour
     /// </summary>
     public void SwapImage(bool turnOn)
     {
-        Image shbImage = transform.GetComponent<Button>().image;
+        Image buttonImage = transform.GetComponent<Button>().image;
         if (turnOn)
         {
-            shbImage.sprite = onSprite;
+            buttonImage.sprite = onSprite;
         }
         else
         {
-            shbImage.sprite = offSprite;
+            buttonImage.sprite = offSprite;
         }
     }
 }

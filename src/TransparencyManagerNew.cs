@@ -48,14 +48,14 @@ public class TransparencyManagerNew : MonoBehaviour
 
     private void SetImage(bool turnOn)
     {
-        Image shbImage = thisButton.image;
+        Image buttonImage = thisButton.image;
         if (turnOn)
         {
-            shbImage.sprite = onSprite;
+            buttonImage.sprite = onSprite;
         }
         else
         {
-            shbImage.sprite = offSprite;
+            buttonImage.sprite = offSprite;
         }
     }
 }
